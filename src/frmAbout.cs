@@ -56,6 +56,17 @@ namespace Melsafen
 			base.Dispose( disposing );
 		}
 
+		/// <summary>
+		/// The main entry point for the application.
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			frmAbout about = new frmAbout();
+			about.Registered = new Registration().CheckRegistration();
+			about.ShowDialog();
+		}
+
 		private void frmAbout_Load(object sender, System.EventArgs e)
 		{
 			//Registration
