@@ -11,11 +11,12 @@ namespace Melsafen.Resources
 		public string GetURL(string url)
 		{
 			string response = "";
+			WebResponse webRes = null;
 			try
 			{
 				WebRequest webReq = WebRequest.Create(url);
 				webReq.Timeout = 10000;
-				WebResponse webRes = webReq.GetResponse();
+				webRes = webReq.GetResponse();
 				Stream stream = webRes.GetResponseStream();
 				StreamReader sr = new StreamReader(stream);
 				response = sr.ReadToEnd();
@@ -25,6 +26,10 @@ namespace Melsafen.Resources
 			catch
 			{
 				response = "n/a";
+			}
+			finally
+			{
+				if (webRes != null) {webRes.Close();}
 			}
 			
 			return response;
