@@ -21,7 +21,6 @@ namespace Melsafen.Resources
 				StreamReader sr = new StreamReader(stream);
 				response = sr.ReadToEnd();
 				stream.Close();
-				webRes.Close();
 			}
 			catch
 			{
